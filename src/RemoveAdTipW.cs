@@ -1,0 +1,45 @@
+using DG.Tweening;
+using eeGames.Widget;
+using UnityEngine;
+
+public class RemoveAdTipW : Widget
+{
+    public GetRewardAnim[] anims;
+    public UiAnimation uiAnimation;
+
+    public float itemAnimDelay = 0.5f;
+
+    protected override void Awake() {
+    }
+
+    void Start () {
+        DOVirtual.DelayedCall(itemAnimDelay, () =>
+        {
+            PlayAnim();
+        });
+    }
+
+    void OnDestroy()
+    {
+        DestroyWidget();
+    }
+
+    [ContextMenu("PlayAnim")]
+    public void PlayAnim()
+    {
+        uiAnimation.StartPlay();
+        // Two seconds after the panel animation starts, every reward flight launches; the widget
+        // pops after the first flight's animTime, so anims must not be empty.
+        DOVirtual.DelayedCall(2, () => {
+            for (int i = 0; i < anims.Length; i++)
+            {
+                anims[i].PlayAnim();
+                anims[i].gameObject.SetActive(false);
+            }
+            UITween.HideTween("Congratulation");
+            DOVirtual.DelayedCall(anims[0].animTime, () => {
+                WidgetManager.Instance.Pop(true);
+            });
+        });
+    }
+}

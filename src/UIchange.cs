@@ -1,0 +1,69 @@
+using UnityEngine;
+using UnityEngine.UI;
+using GameDataEditor;
+
+public class UIchange : MonoBehaviour {
+
+	public Image[] currimages;
+
+	private CarParkGameRule playcol;
+
+	public bool isHide = false;
+
+	private Image currimage;
+
+	public Sprite _changeui;
+
+	private bool isStart = false;
+	
+	// Use this for initialization
+	void Start () {
+		currimage = GetComponent<Image>();
+		playcol = GameObject.Find("GameRuleCtrl").GetComponent<CarParkGameRule> ();
+	}
+
+	void Update(){
+		// Polls each frame until the rule controller has a user car; ChangeUI sets isStart, so the
+		// change runs only once.
+		if (!isStart) {
+			if(playcol.userCar){
+
+				ChangeUI();
+			}
+		}
+	}
+
+
+
+	public void ChangeUI(){
+		isStart = true;
+		GameDataEditor.GDECarData _mcardate;
+		Main.Sington ().GetGameDate ().TryGetCustom<string, object, GameDataEditor.GDECarData> (Main.Sington ().GetUserData ().nowcar, out _mcardate);
+		// Only a car whose isbgm equals 1 changes this UI; otherwise nothing is touched.
+		if(_mcardate.isbgm==1)
+		{
+			if(isHide)
+			{
+				for(int i=0;i<currimages.Length;i++)
+				{
+					currimages[i].enabled=false;
+				}
+				
+				gameObject.SetActive(false);
+				
+			}
+			else{
+				
+				if(_changeui){
+					currimage.sprite = _changeui;
+				}
+				
+			}
+			
+			
+		}
+
+	
+	
+	}
+}
