@@ -38,8 +38,8 @@ public class FirstPurchaseTipW : ItemsTipW
 	}
 
 	/// <summary>
-	/// Pays coinNumber once per instance, handles the car unlock, then posts the refresh and reward
-	/// notifications.
+	/// Pays coinNumber once per instance, handles the car unlock, removes the ads when removeAd,
+	/// then posts the refresh and reward notifications.
 	/// </summary>
 	public void GetReward(){
 		if(hasGetReward == true){
@@ -65,6 +65,10 @@ public class FirstPurchaseTipW : ItemsTipW
 
         }
 		if(removeAd){
+			PlayerPrefs.SetInt("RemoveLargeHouseAD", 1);
+			ZallalinSDK.Instance().CloseAdMobeBannerAllTheTime();
+			ZallalinSDK.Instance().CloseHouseAdAllTheTime();
+			ZallalinSDK.Instance().CloseAdMobeInterstitialAllTheTime();
 		}
 		NotificationCenter.DefaultCenter.PostNotification(this, "FreashPage");
 		NotificationCenter.DefaultCenter.PostNotification(this, "PurchaseRewardEvent");

@@ -5,7 +5,7 @@ using System;
 /// One garage item tile: shows lock state and price, and unlocks through cash or a rewarded video
 /// depending on watchAdOption.
 /// </summary>
-public class ItemBuyButton : RewardWatchAdButton
+public class ItemBuyButton : RewardWatchAdButtonItem
 {
     /// <summary>
     /// 颜色
@@ -40,7 +40,7 @@ public class ItemBuyButton : RewardWatchAdButton
     {
         // Bound here rather than in the base so the ad flow calls back into this tile; the base is
         // expected to invoke these delegates.
-        availableActionButton = new Action<RewardWatchAdButton>(OnClickWatchVideoButton);
+        availableActionButton = new Action<RewardWatchAdButtonItem>(OnClickWatchVideoButton);
         finishWatchAdAction = new Action(BuyUnlock);
     }
 
@@ -197,7 +197,7 @@ public class ItemBuyButton : RewardWatchAdButton
         }
     }
 
-    public void OnClickWatchVideoButton(RewardWatchAdButton targetButton)
+    public void OnClickWatchVideoButton(RewardWatchAdButtonItem targetButton)
     {
         ZallalinSDK.Instance().WatchRewardUnityVideoAd(targetButton);
     }
@@ -247,7 +247,7 @@ public class ItemBuyButton : RewardWatchAdButton
 
     void GoShop()
     {
-        milaTor.Widget.WidgetManager.Instance.Push(milaTor.Widget.WidgetName.ShopPanle, true, false, false, false);
+        eeGames.Widget.WidgetManager.Instance.Push(eeGames.Widget.WidgetName.ShopPanle, true, false, false, false);
     }
     public override void OnUnityVideoAdCompleted()
     {

@@ -28,8 +28,8 @@ public class ParkTriger : MonoBehaviour
         if (other.gameObject.name == "ParkCube")
         {
             hitCount--;
-            // Clears target even if another ParkCube remains inside.
-            target = null;
+            // Clears target only when no ParkCube remains inside.
+            if (hitCount == 0) target = null;
         }
     }
 }

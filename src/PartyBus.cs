@@ -21,6 +21,7 @@ public class PartyBus : MonoBehaviour {
     public GameObject[] decorate;
 
     public Transform lan;
+    private float lanHeight = -1;
     void Awake()
     {
        
@@ -101,11 +102,12 @@ public class PartyBus : MonoBehaviour {
                 }
             }
 
-            // Scales height by unlocked boards over five, e.g. 3 boards gives 0.6. This multiplies
-            // the current scale, so repeated refreshes compound it.
+            // Scales the height it started with by unlocked boards over five, e.g. 3 boards gives
+            // 0.6 of it, so repeated refreshes give the same height.
             if (lan != null)
             {
-            	lan.localScale = new Vector3(lan.localScale.x, lan.localScale.y*(openBoradCount/5.0f), lan.localScale.z);
+            	if (lanHeight < 0) lanHeight = lan.localScale.y;
+            	lan.localScale = new Vector3(lan.localScale.x, lanHeight*(openBoradCount/5.0f), lan.localScale.z);
             }
 
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using eeGames.Widget;
 
 /// <summary>
 /// Opens the shop from both gameplay and menus; does nothing while the interstitial flag is off.
@@ -23,13 +24,13 @@ public class RemoveAdButton : MonoBehaviour, IPointerUpHandler {
             // In-game the shop slides in; elsewhere it is hidden and any selection is cleared.
             if (Application.loadedLevelName.Contains("ingame"))
             {
-                milaTor.Widget.WidgetManager.Instance.Push(milaTor.Widget.WidgetName.ShopPanle, true, false, false, false);
+                eeGames.Widget.WidgetManager.Instance.Push(eeGames.Widget.WidgetName.ShopPanle, true, false, false, false);
                 UITween.ShowTween("Shopmove");
 
             }
             else
             {
-                milaTor.Widget.WidgetManager.Instance.Push(milaTor.Widget.WidgetName.ShopPanle, true, false, false, false);
+                eeGames.Widget.WidgetManager.Instance.Push(eeGames.Widget.WidgetName.ShopPanle, true, false, false, false);
 
                 UITween.HideTween("Shopmove");
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using EnhancedUI.EnhancedScroller;
+using eeGames.Widget;
 
 public class SpecialOfferButton : ZallalinComponent {
 
@@ -16,7 +17,8 @@ public class SpecialOfferButton : ZallalinComponent {
 
 
     /// <summary>
-    /// A successful purchase adds AddCoin to the user's money and hides SpecialPanel.
+    /// A successful purchase adds AddCoin to the user's money, removes the ads when removeAd, and
+    /// hides SpecialPanel.
     /// </summary>
     public override void BuySucceeded()
     {
@@ -24,6 +26,10 @@ public class SpecialOfferButton : ZallalinComponent {
         Debug.Log("BuyOK");
         if(removeAd)
         {
+            PlayerPrefs.SetInt("RemoveLargeHouseAD", 1);
+            ZallalinSDK.Instance().CloseAdMobeBannerAllTheTime();
+            ZallalinSDK.Instance().CloseHouseAdAllTheTime();
+            ZallalinSDK.Instance().CloseAdMobeInterstitialAllTheTime();
         }
         UITween.HideTween("SpecialPanel");
     }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using eeGames.Widget;
 
 /// <summary>
 /// Cycles the offer: hidden for waitTime seconds, then shown for showTime seconds. Both deadlines

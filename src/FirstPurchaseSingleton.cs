@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Made on first use of instance and kept across scenes. On "PurchaseRewardEvent" it records that
+/// the first-purchase reward was given and runs, then clears, the action waiting for that tip.
+/// </summary>
+public class FirstPurchaseSingleton : MonoBehaviour
+{
+    private static FirstPurchaseSingleton _instance;
+    public bool FirstPurchaseReward;
+    public Action actionAfterFirstRewardTip;
+
+    public static FirstPurchaseSingleton instance
+    {
+        get
+        {
+            if (_instance == null)
+            {
+                GameObject g = new GameObject("FirstPurchaseSingleton");
+                DontDestroyOnLoad(g);
+                _instance = g.AddComponent<FirstPurchaseSingleton>();
+            }
+            return _instance;
+        }
+    }
+
+    void Awake()
+    {
+        NotificationCenter.DefaultCenter.AddObserver(this, "PurchaseRewardEvent");
+    }
+
+    void PurchaseRewardEvent()
+    {
+        FirstPurchaseReward = true;
+        if (actionAfterFirstRewardTip != null)
+        {
+            Action action = actionAfterFirstRewardTip;
+            actionAfterFirstRewardTip = null;
+            action();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The level selector's pages.
+/// </summary>
+public class SelectType1 : PageSelect
+{
+}

@@ -1,0 +1,33 @@
+// Stand-in for Unity's MonoBehaviour (the engine does not run here): its messages are run by Host's frames.
+using System;
+using System.Collections;
+
+namespace UnityEngine
+{
+    public class MonoBehaviour : Behaviour
+    {
+        [NonSerialized] internal bool awoken;
+        [NonSerialized] internal bool started;
+
+        public void Invoke(string methodName, float time)
+        {
+            Host.invokes.Add(new Host.Invocation { owner = this, method = methodName, due = Time.time + time });
+        }
+
+        public void CancelInvoke()
+        {
+            Host.invokes.RemoveAll(i => i.owner == this);
+        }
+
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            Host.Step(new Host.Routine { owner = this, body = routine });
+            return new Coroutine();
+        }
+
+        public void StopAllCoroutines()
+        {
+            Host.routines.RemoveAll(r => r.owner == this);
+        }
+    }
+}
