@@ -39,7 +39,7 @@ public class WatchAdToUnlockItem : RewardWatchAdButtonItem
     {
         if (!string.IsNullOrEmpty(method))
         {
-            target.SendMessage(method, SendMessageOptions.DontRequireReceiver);
+            target.SendMessage(method, null, SendMessageOptions.DontRequireReceiver);
         }
         Destroy(gameObject);
     }

@@ -140,6 +140,11 @@ namespace UnityEngine
             Send(methodName, value, true, SendMessageOptions.RequireReceiver);
         }
 
+        public void SendMessage(string methodName, SendMessageOptions options)
+        {
+            Send(methodName, null, false, options);
+        }
+
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             Send(methodName, value, true, options);
