@@ -8,11 +8,6 @@ namespace UnityEngine
             Host.log.Add("" + message);
         }
 
-        public static void LogWarning(object message)
-        {
-            Host.log.Add("Warning: " + message);
-        }
-
         public static void LogError(object message)
         {
             Host.log.Add("Error: " + message);

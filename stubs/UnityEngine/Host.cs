@@ -26,7 +26,7 @@ namespace UnityEngine
         static Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
 
         internal class Invocation { public MonoBehaviour owner; public string method; public float due; }
-        internal class Routine { public MonoBehaviour owner; public IEnumerator body; public int frame; public float resumeAt; }
+        internal class Routine { public MonoBehaviour owner; public IEnumerator body; public int frame; }
 
         public static void PressKey(KeyCode key)
         {
@@ -74,7 +74,7 @@ namespace UnityEngine
                 {
                     routines.Remove(r);
                 }
-                else if (r.frame != Time.frameCount && Time.time >= r.resumeAt)
+                else if (r.frame != Time.frameCount)
                 {
                     Step(r);
                 }
@@ -144,7 +144,6 @@ namespace UnityEngine
             {
                 routines.Add(r);
             }
-            r.resumeAt = r.body.Current is WaitForSeconds w ? Time.time + w.seconds : 0;
         }
 
         /// <summary>Calls the message method found by name on the type or its base types, private ones included;

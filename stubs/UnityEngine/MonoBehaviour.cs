@@ -14,20 +14,10 @@ namespace UnityEngine
             Host.invokes.Add(new Host.Invocation { owner = this, method = methodName, due = Time.time + time });
         }
 
-        public void CancelInvoke()
-        {
-            Host.invokes.RemoveAll(i => i.owner == this);
-        }
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             Host.Step(new Host.Routine { owner = this, body = routine });
             return new Coroutine();
-        }
-
-        public void StopAllCoroutines()
-        {
-            Host.routines.RemoveAll(r => r.owner == this);
         }
     }
 }

@@ -1,6 +1,4 @@
 // Stand-in for Unity's Quaternion (the engine does not run here): rotations of positions and of each other.
-using System;
-
 namespace UnityEngine
 {
     public struct Quaternion
@@ -19,19 +17,6 @@ namespace UnityEngine
         }
 
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
-
-        /// <summary>Degrees about z, then x, then y, as Unity does.</summary>
-        public static Quaternion Euler(float x, float y, float z)
-        {
-            return Axis(0, 1, 0, y) * Axis(1, 0, 0, x) * Axis(0, 0, 1, z);
-        }
-
-        static Quaternion Axis(float ax, float ay, float az, float degrees)
-        {
-            double half = degrees * Math.PI / 360;
-            float s = (float)Math.Sin(half);
-            return new Quaternion(ax * s, ay * s, az * s, (float)Math.Cos(half));
-        }
 
         public static Quaternion Inverse(Quaternion q)
         {

@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         public Vector2 anchoredPosition;
         public Vector2 sizeDelta;
-        public Vector2 offsetMin;
         public Vector2 offsetMax;
     }
 }

@@ -78,11 +78,6 @@ namespace UnityEngine
             position = position + rotation * translation;
         }
 
-        public Transform GetChild(int index)
-        {
-            return children[index];
-        }
-
         public Transform Find(string path)
         {
             Transform t = this;
