@@ -27,20 +27,20 @@ public class InfoWindowsCtrl : MonoBehaviour
         w.yesMethod = yesMethod;
         w.noMethod = noMethod;
         w.noButton.gameObject.SetActive(!onlyOk);
-        w.yesButton.onClick.AddListener(() => w.Send(w.yesMethod));
-        w.noButton.onClick.AddListener(() => w.Send(w.noMethod));
+        w.yesButton.onClick.AddListener(() => Send(w.target, w.yesMethod, w.gameObject));
+        w.noButton.onClick.AddListener(() => Send(w.target, w.noMethod, w.gameObject));
         return w;
     }
 
     /// <summary>
-    /// Sends method to target when not empty, then closes the window.
+    /// Sends method to target when not empty, then closes the dialog (this window or WatchAdToUnlockItem).
     /// </summary>
-    public void Send(string method)
+    public static void Send(GameObject target, string method, GameObject dialog)
     {
         if (!string.IsNullOrEmpty(method))
         {
             target.SendMessage(method, null, SendMessageOptions.DontRequireReceiver);
         }
-        Destroy(gameObject);
+        Destroy(dialog);
     }
 }

@@ -25,22 +25,10 @@ public class WatchAdToUnlockItem : RewardWatchAdButtonItem
         w.cashMethod = cashMethod;
         w.videoMethod = videoMethod;
         w.availableActionButton = b => ZallalinSDK.Instance().WatchRewardUnityVideoAd(b);
-        w.finishWatchAdAction = () => w.Send(w.videoMethod);
-        w.cashButton.onClick.AddListener(() => w.Send(w.cashMethod));
+        w.finishWatchAdAction = () => InfoWindowsCtrl.Send(w.target, w.videoMethod, w.gameObject);
+        w.cashButton.onClick.AddListener(() => InfoWindowsCtrl.Send(w.target, w.cashMethod, w.gameObject));
         w.videoButton.onClick.AddListener(w.OnClickWatchVideo);
-        w.closeButton.onClick.AddListener(() => w.Send(string.Empty));
+        w.closeButton.onClick.AddListener(() => InfoWindowsCtrl.Send(w.target, string.Empty, w.gameObject));
         return w;
-    }
-
-    /// <summary>
-    /// Sends method to target when not empty, then closes the dialog.
-    /// </summary>
-    public void Send(string method)
-    {
-        if (!string.IsNullOrEmpty(method))
-        {
-            target.SendMessage(method, null, SendMessageOptions.DontRequireReceiver);
-        }
-        Destroy(gameObject);
     }
 }
