@@ -9,6 +9,10 @@ public class Garage : MonoBehaviour
 {
     public List<GameDataEditor.GDECarData> cars = new List<GameDataEditor.GDECarData>();
     public int nowCar;
+    public ItemListCtrl wheelList;
+    public ItemListCtrl boardList;
+    public ItemListCtrl decorateList;
+    public PaintItemControl paintItemControl;
 
     void Awake()
     {
@@ -29,6 +33,14 @@ public class Garage : MonoBehaviour
         NotificationCenter.DefaultCenter.AddObserver(this, "ChangeDecorate");
     }
 
+    // The grids the scene sets are built from the now car's lists.
+    void Start()
+    {
+        if (wheelList) wheelList.CreatList(GetNowCar().wheel_list);
+        if (boardList) boardList.CreatList(GetNowCar().borad_list);
+        if (decorateList) decorateList.CreatList(GetNowCar().decorate_list);
+    }
+
     public GameDataEditor.GDECarData GetNowCar()
     {
         return cars[nowCar];
@@ -41,14 +53,25 @@ public class Garage : MonoBehaviour
 
     void ChangeColor(Notification n)
     {
-        GetNowCar().nowpaint = ((ItemBuyButton)n.sender).data;
+        GetNowCar().nowpaint = Equip(GetNowCar().paint_list, n);
         Fresh();
     }
 
     void ChangeWheel(Notification n)
     {
-        GetNowCar().nowwheel = ((ItemBuyButton)n.sender).data;
+        GetNowCar().nowwheel = Equip(GetNowCar().wheel_list, n);
         Fresh();
+    }
+
+    // The chosen item is the equipped one of its list, the others not.
+    GameDataEditor.GDEItemData Equip(List<GameDataEditor.GDEItemData> items, Notification n)
+    {
+        GameDataEditor.GDEItemData chosen = ((ItemBuyButton)n.sender).data;
+        for (int i = 0; i < items.Count; i++)
+        {
+            items[i].isequip = items[i] == chosen;
+        }
+        return chosen;
     }
 
     // Boards and ornaments are read from the car's lists, so the bus only needs refreshing.
@@ -62,8 +85,17 @@ public class Garage : MonoBehaviour
         Fresh();
     }
 
+    // The tiles show the items' marks and locks again, then the bus is refreshed.
     void Fresh()
     {
+        if (paintItemControl) paintItemControl.FreshView();
+        if (wheelList)
+        {
+            for (int i = 0; i < wheelList.list.Count; i++)
+            {
+                wheelList.list[i].GetComponent<CarItemsView>().RefreshCellView();
+            }
+        }
         NotificationCenter.DefaultCenter.PostNotification(this, "FreashPartyBusSurface");
     }
 }

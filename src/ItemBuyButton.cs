@@ -203,13 +203,17 @@ public class ItemBuyButton : RewardWatchAdButtonItem
     }
 
     /// <summary>
-    /// Video reward path: unlocks without charging cash and always posts ChangeDecorate, whatever
-    /// the item type.
+    /// Video reward path: unlocks without charging cash (an ornament is equipped as it unlocks) and
+    /// always posts ChangeDecorate, whatever the item type.
     /// </summary>
     void BuyUnlock()
     {
         Debug.Log("成功解锁");
         this.gameObject.GetComponent<CarItemsView>()._data.isunlcok = true;
+        if (type == ItemType.decorate)
+        {
+            data.isequip = true;
+        }
         SetUnLock();
 
         NotificationCenter.DefaultCenter.PostNotification(this, "ChangeDecorate");
@@ -314,10 +318,12 @@ public class ItemBuyButton : RewardWatchAdButtonItem
         {
             carlock.enabled = false;
         }
+        if (type == ItemType.paint)
+        {
+            paintColor.color = data.paintcolor;
+        }
         if (type == ItemType.decorate)
         {
-            // Unlocking an ornament equips it immediately, before putdown is refreshed below.
-            data.isequip = true;
             paintColor.sprite = Resources.Load<Sprite>("Icon/" + data.icon);
             paintColor.SetNativeSize();
             paintColor.color = Color.white;
