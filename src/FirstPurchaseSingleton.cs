@@ -2,8 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Made on first use of instance and kept across scenes. On "PurchaseRewardEvent" it records that
-/// the first-purchase reward was given and runs, then clears, the action waiting for that tip.
+/// Made on first use of instance (at the latest by the first-purchase buy) and kept across scenes.
+/// On "PurchaseRewardEvent" it records in PlayerPrefs that the first-purchase reward was given and
+/// runs, then clears, the action waiting for that tip.
 /// </summary>
 public class FirstPurchaseSingleton : MonoBehaviour
 {
@@ -27,12 +28,14 @@ public class FirstPurchaseSingleton : MonoBehaviour
 
     void Awake()
     {
+        FirstPurchaseReward = PlayerPrefs.GetInt("FirstPurchaseReward") == 1;
         NotificationCenter.DefaultCenter.AddObserver(this, "PurchaseRewardEvent");
     }
 
     void PurchaseRewardEvent()
     {
         FirstPurchaseReward = true;
+        PlayerPrefs.SetInt("FirstPurchaseReward", 1);
         if (actionAfterFirstRewardTip != null)
         {
             Action action = actionAfterFirstRewardTip;

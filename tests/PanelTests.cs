@@ -130,6 +130,8 @@ public class PanelTests : GameTest
         M.Push(N.OutletsPanel, true, false, false, false);
         var o = (WidgetConflictTopBar)M.GetTopWidget();
         Assert.True(o.closeButton.activeSelf && o.itemsWithoutTopbar[0].activeSelf);
+        Host.RunFrames(1); C(o.closeButton.GetComponent<Button>());
+        Assert.Equal(0, M.nowStackSize);
         Bar();
         M.Push(N.SpinPrizeWheelPanel, true, false, false, false);
         var s = (WidgetConflictTopBar)M.GetTopWidget();

@@ -23,7 +23,7 @@ public class PurchaseTests : GameTest
     }
 
     [Fact]
-    public void RemoveAdsTipAfterFirstPurchaseTip()
+    public void FirstPurchaseBuyPaysThroughItsTipThenTheWaitingRemoveAdsTipShows()
     {
         var buy = new GameObject("B").AddComponent<UsdRemoveADButton>();
         int money = Money; buy.OnPointerUp(null);
@@ -31,9 +31,12 @@ public class PurchaseTests : GameTest
         Sdk.payForTests = true; buy.OnPointerUp(null);
         Host.RunFrames(60);
         Assert.True(Money == money + 60000 && AdsOff && !Top(WidgetName.RemoveAdTipPanel));
-        new GameObject("T").AddComponent<FirstPurchaseTipW>().GetReward();
-        Host.RunFrames(31); Assert.True(Top(WidgetName.RemoveAdTipPanel));
-        WidgetManager.Instance.Pop(true);
+        WidgetManager.Instance.Push(WidgetName.FirstPurchasePanel, true, false, false, false);
+        GameObject.Find("Buy").GetComponent<FirstPurchaseButton>().OnPointerUp(null);
+        Assert.True(Top(WidgetName.FirstPurchaseTipPanel));
+        Host.RunFrames(32, .25f);
+        Assert.True(Money == money + 160000 && Top(WidgetName.RemoveAdTipPanel));
+        Host.Reset();
         new GameObject("C").AddComponent<UsdRemoveADButton>().OnPointerUp(null);
         Host.RunFrames(31); Assert.True(Top(WidgetName.RemoveAdTipPanel));
     }

@@ -12,12 +12,8 @@ public class TipTests : GameTest
 
     static FirstPurchaseTipW Tip()
     {
-        var t = new GameObject("Tip").AddComponent<FirstPurchaseTipW>();
-        t.anims = new[] { Child<GetRewardAnim>(t.gameObject, "A") };
-        t.particl = new[] { new GameObject("Fx") };
-        Wm.widgets[t.Id] = t;
-        Wm.Push(t.Id, true, false, false, false);
-        return t;
+        Wm.Push(WidgetName.FirstPurchaseTipPanel, true, false, false, false);
+        return (FirstPurchaseTipW)Wm.GetTopWidget();
     }
 
     [Fact]
