@@ -1,29 +1,20 @@
 using System;
 using UnityEngine;
+using eeGames.Widget;
 
 /// <summary>
 /// Made on first use of instance (at the latest by the first-purchase buy) and kept across scenes.
 /// On "PurchaseRewardEvent" it records in PlayerPrefs that the first-purchase reward was given and
 /// runs, then clears, the action waiting for that tip.
 /// </summary>
-public class FirstPurchaseSingleton : MonoBehaviour
+public class FirstPurchaseSingleton : wSingleton<FirstPurchaseSingleton>
 {
-    private static FirstPurchaseSingleton _instance;
     public bool FirstPurchaseReward;
     public Action actionAfterFirstRewardTip;
 
     public static FirstPurchaseSingleton instance
     {
-        get
-        {
-            if (_instance == null)
-            {
-                GameObject g = new GameObject("FirstPurchaseSingleton");
-                DontDestroyOnLoad(g);
-                _instance = g.AddComponent<FirstPurchaseSingleton>();
-            }
-            return _instance;
-        }
+        get { return Instance; }
     }
 
     void Awake()
