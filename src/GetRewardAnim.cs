@@ -34,7 +34,7 @@ public class GetRewardAnim : MonoBehaviour
             _targetText.gameObject.SetActive(true);
             _targetText.parent = targetText.parent;
             _targetText.localScale = Vector3.one;
-            _targetText.DOMoveY(_targetText.position.y + moveDistance, animTime * 0.8f).SetUpdate(true).OnComplete(() =>
+            _targetText.DOMoveY(_targetText.position.y + moveDistance, animTime * moveUpTimePecent).SetUpdate(true).OnComplete(() =>
             {
                 Anim2(_targetText);
             }

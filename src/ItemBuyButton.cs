@@ -283,6 +283,7 @@ public class ItemBuyButton : RewardWatchAdButtonItem
             c = Color.white * 0.5f;
             c.a = 1;
             paintColor.SetNativeSize();
+            carlock.enabled = true;
 
         }
         if (type == ItemType.decorate)

@@ -26,11 +26,13 @@ public class ItemsTipW : Widget
 	{
 		// The true argument ignores Time.timeScale, so the sequence keeps running while the game
 		// is paused.
-		DOVirtual.DelayedCall(itemAnimDelay,PlayAnim,true);
+		DOVirtual.DelayedCall(itemAnimDelay,PlayAnim,true).SetTarget(this);
 	}
 
 	private void OnDestroy()
 	{
+		// A tip closed or destroyed early must not pop another widget later.
+		DOTween.Kill(this);
 		DestroyWidget();
 	}
 
@@ -55,7 +57,7 @@ public class ItemsTipW : Widget
 		}
         DOVirtual.DelayedCall(infoShowDuration,() => {  
             PlayItemAnim();
-        },true);
+        },true).SetTarget(this);
 	}
 
 	protected virtual void PlayItemAnim(){
@@ -64,7 +66,7 @@ public class ItemsTipW : Widget
 		}
         DOVirtual.DelayedCall(itemAnimDuration,() => {
             PlayItemAnimFinish();
-        },true);
+        },true).SetTarget(this);
 	}
 
     protected virtual void PlayItemAnimFinish(){

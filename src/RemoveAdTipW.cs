@@ -16,11 +16,13 @@ public class RemoveAdTipW : Widget
         DOVirtual.DelayedCall(itemAnimDelay, () =>
         {
             PlayAnim();
-        });
+        }).SetTarget(this);
     }
 
     void OnDestroy()
     {
+        // A tip closed early must not pop another widget later.
+        DOTween.Kill(this);
         DestroyWidget();
     }
 
@@ -39,7 +41,7 @@ public class RemoveAdTipW : Widget
             UITween.HideTween("Congratulation");
             DOVirtual.DelayedCall(anims[0].animTime, () => {
                 WidgetManager.Instance.Pop(true);
-            });
-        });
+            }).SetTarget(this);
+        }).SetTarget(this);
     }
 }

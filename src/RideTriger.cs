@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Keyboard keys V and C get in and out of the car behind a fade.
+/// Keyboard keys V and C get in and out of the car behind a fade, while someone is in its trigger.
 /// </summary>
 public class RideTriger : MonoBehaviour {
 
@@ -15,13 +15,13 @@ public class RideTriger : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (Input.GetKeyDown(KeyCode.V))
+        if (havePeople && Input.GetKeyDown(KeyCode.V))
         {
             // The method name is called after the fade, so renaming DoRide breaks riding.
             FadeEffect.DoFade(1, gameObject, "DoRide", 0);
              MasterAudio.PlaySound("Ride");
         }
-        if (Input.GetKeyDown(KeyCode.C))
+        if (havePeople && Input.GetKeyDown(KeyCode.C))
         {
             FadeEffect.DoFade(1, gameObject, "DoUnRide", 0);
             MasterAudio.PlaySound("Ride");

@@ -31,10 +31,9 @@ public class SpecialOfferTime : MonoBehaviour
         {
             PlayerPrefs.SetInt("fristStart_SpecialOffer", 1);
             PlayerPrefs.SetInt(SpecialOfferShowFlag, 0);
-             // Timestamps are day of year times 86400 plus seconds since midnight; day 10 at 01:00
-             // gives 867600.
-             PlayerPrefs.SetString(lastRemainTime, (System.DateTime.Now.DayOfYear * 3600 * 24 + System.DateTime.Now.TimeOfDay.TotalSeconds + waitTime).ToString());
-             PlayerPrefs.SetString(futureTime_30min, (System.DateTime.Now.DayOfYear * 3600 * 24 + System.DateTime.Now.TimeOfDay.TotalSeconds + showTime).ToString());
+             // Timestamps are seconds since DateTime.MinValue, so they keep counting past New Year.
+             PlayerPrefs.SetString(lastRemainTime, ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds + waitTime).ToString());
+             PlayerPrefs.SetString(futureTime_30min, ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds + showTime).ToString());
 
         }
         _lastRemainTime = double.Parse(PlayerPrefs.GetString(lastRemainTime));
@@ -46,15 +45,15 @@ public class SpecialOfferTime : MonoBehaviour
         {
             hideSpecialOffer();
             float tmepLast; //距离上一次出现特价包相差的时间
-            tmepLast = (float)(_lastRemainTime - (System.DateTime.Now.DayOfYear * 3600 * 24 + System.DateTime.Now.TimeOfDay.TotalSeconds));
+            tmepLast = (float)(_lastRemainTime - ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds));
             if (tmepLast <= 0)
             {
                 PlayerPrefs.SetInt(SpecialOfferShowFlag, 1);
                 // The next appearance is set showTime + waitTime from now, so it comes waitTime
                 // after this showing ends.
-                PlayerPrefs.SetString(lastRemainTime, (System.DateTime.Now.DayOfYear * 3600 * 24 + System.DateTime.Now.TimeOfDay.TotalSeconds + showTime + waitTime).ToString());
+                PlayerPrefs.SetString(lastRemainTime, ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds + showTime + waitTime).ToString());
                 _lastRemainTime = double.Parse(PlayerPrefs.GetString(lastRemainTime));
-                PlayerPrefs.SetString(futureTime_30min, (System.DateTime.Now.DayOfYear * 3600 * 24 + System.DateTime.Now.TimeOfDay.TotalSeconds + showTime).ToString());
+                PlayerPrefs.SetString(futureTime_30min, ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds + showTime).ToString());
           
             }
            
@@ -64,7 +63,7 @@ public class SpecialOfferTime : MonoBehaviour
         {
             showSpecialOffer(); //显示特价包
             float tempsp;//特价包出现剩余的时间
-            tempsp = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30min)) - (System.DateTime.Now.DayOfYear * 3600 * 24 + System.DateTime.Now.TimeOfDay.TotalSeconds));
+            tempsp = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30min)) - ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds));
            SetTime(remainTime, tempsp);
             SetTime(remainTime2, tempsp);
             if (tempsp <= 0)

@@ -66,14 +66,15 @@ public class TopBarW : Widget
         }
 	}
     void OnDestroy(){
-        // Must mirror the calls in Awake with the same handlers, or the buttons keep handlers
-        // after destroy.
+        // Must mirror the calls in Awake and Start with the same handlers, or the buttons and the
+        // daily event keep handlers after destroy.
         RemoveListener(dailyButton,OnDailyClick);
         RemoveListener(dailySpinButton,OnDailySpinClick);
         RemoveListener(outletsButton,OnOutlestClick);
         RemoveListener(firstPuechaseButton,OnFirstPuechaseClick);
         RemoveListener(settingButton,OnSettingClick);
         RemoveListener(cashButton,OnCashClick);
+        DailyBonusControl.OnGetReward -= FreshRedPointSymbol;
         
         DestroyWidget();
     }

@@ -54,6 +54,8 @@ public class LevelSelectTests : GameTest
         var t = Build(11);
         Assert.Equal(1, s.nowPage);
         Assert.Same(d.choosePoint, d.points[1].sprite);
+        d.Creat(); Host.RunFrames(1);
+        Assert.True(d.points.Count == 2 && d.points[0] != null && d.transform.childCount == 2);
         t[5].OnClick();
         Assert.Equal((11, ""), (Main.Sington().GetUserData().nowlevel, Nav()));
         Assert.Contains("MasterAudio.PlaySound: Menu_Click01", Host.log);

@@ -16,7 +16,7 @@ public class RewardTests : GameTest
         var end = Child<FinalPosition>(r.gameObject, "End").transform; end.position = new Vector3(90, 60, 0);
         int money = Money; r.CoinReward(300);
         var copy = GameObject.Find("Coins(Clone)").transform;
-        Host.RunFrames(7, .25f);
+        Host.RunFrames(4, .25f);
         Assert.Equal((20f, "+300", money), (copy.position.y, copy.GetComponent<Text>().text, Money));
         Host.RunFrames(4, .25f);
         Assert.Equal((end.position, money + 300), (copy.position, Money));

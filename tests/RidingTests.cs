@@ -22,8 +22,11 @@ public class RidingTests : GameTest
         var car = new GameObject("Car");
         var v = car.AddComponent<VehicleController>();
         var rcc = car.AddComponent<RCCCarControllerV2>();
-        new GameObject("R").AddComponent<RideTriger>().car = car;
+        var t = new GameObject("R").AddComponent<RideTriger>(); t.car = car;
         var u = UI(false);
+        Host.PressKey(KeyCode.V); Host.RunFrames(70);
+        Assert.False(v.isCanUse);
+        t.SendMessage("OnTriggerEnter", car.AddComponent<Collider>());
         Host.PressKey(KeyCode.V);
         Host.RunFrames(50);
         Assert.False(v.isCanUse || rcc.enabled);

@@ -5,7 +5,7 @@ using Xunit;
 
 public class SpecialOfferTests : GameTest
 {
-    static void At(string key, double s) => PlayerPrefs.SetString(key, (DateTime.Now.DayOfYear * 86400 + DateTime.Now.TimeOfDay.TotalSeconds + s).ToString());
+    static void At(string key, double s) => PlayerPrefs.SetString(key, ((DateTime.Now - DateTime.MinValue).TotalSeconds + s).ToString());
 
     static SpecialOfferTime Offer()
     {
@@ -20,7 +20,7 @@ public class SpecialOfferTests : GameTest
     public void HidesShowsCountingHides()
     {
         Assert.Equal(Vector3.zero, Offer().transform.localScale);
-        At("lastRemainTime", -1);
+        At("lastRemainTime", -DateTime.Now.DayOfYear * 86400.0); // saved late last year
         var o = Offer();
         Assert.Equal(Vector3.one, o.transform.localScale);
         Assert.Matches("^(29:59|30:00)$", o.remainTime.text);

@@ -44,6 +44,16 @@ public class TipTests : GameTest
     }
 
     [Fact]
+    public void ClosedEarlyPopsNothingLater()
+    {
+        var t = Tip(); Host.RunFrames(1);
+        t.CloseTip(); Host.RunFrames(1);
+        Wm.Push(WidgetName.ShopPanle, true, false, false, false);
+        Host.RunFrames(30, .25f);
+        Assert.True(Wm.CheckTopWidget(WidgetName.ShopPanle));
+    }
+
+    [Fact]
     public void RemoveAdTipFliesAndPops()
     {
         Wm.Push(WidgetName.RemoveAdTipPanel, true, true, false, false);

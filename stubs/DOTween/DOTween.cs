@@ -1,4 +1,4 @@
-// Stand-in for DOTween (DG.Tweening): Sequence(), and the hidden runner that steps live tweens.
+// Stand-in for DOTween (DG.Tweening): Sequence(), Kill(target), and the hidden runner that steps live tweens.
 using UnityEngine;
 
 namespace DG.Tweening
@@ -19,6 +19,9 @@ namespace DG.Tweening
             }
             runner.tweens.Add(t);
         }
+
+        /// Stops every tween whose target is target.
+        public static void Kill(object target) { if (runner != null) runner.tweens.RemoveAll(t => (object)t.target == target); }
 
         internal static void Remove(Tween t) { if (runner != null) runner.tweens.Remove(t); }
     }
