@@ -12,7 +12,6 @@ public class GetRewardAnim : MonoBehaviour
     public float moveUpTimePecent=0.5f;
     private float disappearTimepesent = 0.1f;
     public Transform targetText;
-    private Transform _targetText;
     public Ease loopType=Ease.OutExpo;
 
     // Use this for initialization
@@ -67,7 +66,7 @@ public class GetRewardAnim : MonoBehaviour
     public void Anim3(Transform _targetText)
     {
         CanvasGroup cg = _targetText.GetComponent<CanvasGroup>();
-        if ((cg == null))
+        if (cg == null)
         {
             cg = _targetText.gameObject.AddComponent<CanvasGroup>();
         }

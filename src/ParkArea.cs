@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 using UnityEngine.UI;
 /// <summary>
 /// Detects a finished park: the car sits in the centre trigger, touches no side trigger, and stays
@@ -61,8 +60,6 @@ public class ParkArea : MonoBehaviour
                 {
                     time = completeTime;
                     succeed = true;
-                    Hashtable m = new Hashtable();
-                    m.Add("fuck", this.gameObject);
                     if (bar)
                     {
                         Destroy(bar.gameObject);

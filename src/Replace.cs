@@ -9,7 +9,6 @@ public class Replace : MonoBehaviour {
 
     void Awake ()
     {
-        Debug.Log("xdcfds");
         GameObject temp = (GameObject)(Instantiate(replaceObj, transform.position, transform.rotation));
         temp.transform.parent = transform.parent;
         Destroy(this.gameObject);

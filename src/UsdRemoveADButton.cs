@@ -74,7 +74,6 @@ public class UsdRemoveADButton : ZallalinComponent, IPointerUpHandler {
         // shows the tip at most once.
         showedItemAniamtor = false;
         WidgetManager.Instance.Push(WidgetName.RemoveAdTipPanel, true, true,false,false);
-        RemoveAdTipW widget = WidgetManager.Instance.GetWidget(WidgetName.RemoveAdTipPanel) as RemoveAdTipW;
     }
 
     #endregion
