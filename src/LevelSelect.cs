@@ -12,11 +12,11 @@ public class LevelSelect : MonoBehaviour
     void Start()
     {
         List<string> keyList = new List<string>();
-        List<string> l = Main.Sington().GetKeysBySchema("LevelData");
+        List<string> levelKeys = Main.Sington().GetKeysBySchema("LevelData");
 
         // The looked-up data is unused here; all keys are kept, including any that fail to
         // resolve.
-        foreach (var key in l)
+        foreach (var key in levelKeys)
         {
             GameDataEditor.GDELevelDataData data;
             GameDataEditor.DictionaryExtensions.TryGetCustom(Main.Sington().GetGameDate(), key, out data);

@@ -44,9 +44,9 @@ public class SpecialOfferTime : MonoBehaviour
         if (CanUpdateTime())
         {
             hideSpecialOffer();
-            float tmepLast; //距离上一次出现特价包相差的时间
-            tmepLast = (float)(_lastRemainTime - ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds));
-            if (tmepLast <= 0)
+            float timeToNextOffer; //距离上一次出现特价包相差的时间
+            timeToNextOffer = (float)(_lastRemainTime - ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds));
+            if (timeToNextOffer <= 0)
             {
                 PlayerPrefs.SetInt(SpecialOfferShowFlag, 1);
                 // The next appearance is set showTime + waitTime from now, so it comes waitTime
@@ -62,11 +62,11 @@ public class SpecialOfferTime : MonoBehaviour
         else
         {
             showSpecialOffer(); //显示特价包
-            float tempsp;//特价包出现剩余的时间
-            tempsp = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30min)) - ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds));
-           SetTime(remainTime, tempsp);
-            SetTime(remainTime2, tempsp);
-            if (tempsp <= 0)
+            float offerTimeLeft;//特价包出现剩余的时间
+            offerTimeLeft = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30min)) - ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds));
+           SetTime(remainTime, offerTimeLeft);
+            SetTime(remainTime2, offerTimeLeft);
+            if (offerTimeLeft <= 0)
             {
                 PlayerPrefs.SetInt(SpecialOfferShowFlag, 0);
                 hideSpecialOffer();
@@ -123,12 +123,12 @@ public class SpecialOfferTime : MonoBehaviour
         // wrap past 24 because TimeSpan.Hours excludes whole days.
         if(time<3600)
         {
-            int temp1, temp3;
-            float temp2;
-            temp1 = (int)(time / 60);
-            temp2 = time - (float)(temp1 * 60);
-            temp3 = (int)temp2;
-            text.text = temp1.ToString("00") + ":" + temp3.ToString("00");
+            int minutes, seconds;
+            float secondsLeft;
+            minutes = (int)(time / 60);
+            secondsLeft = time - minutes * 60;
+            seconds = (int)secondsLeft;
+            text.text = minutes.ToString("00") + ":" + seconds.ToString("00");
         }else
         {
 

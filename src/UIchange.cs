@@ -6,7 +6,7 @@ public class UIchange : MonoBehaviour {
 
 	public Image[] currimages;
 
-	private CarParkGameRule playcol;
+	private CarParkGameRule gameRule;
 
 	public bool isHide = false;
 
@@ -19,14 +19,14 @@ public class UIchange : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		currimage = GetComponent<Image>();
-		playcol = GameObject.Find("GameRuleCtrl").GetComponent<CarParkGameRule> ();
+		gameRule = GameObject.Find("GameRuleCtrl").GetComponent<CarParkGameRule> ();
 	}
 
 	void Update(){
 		// Polls each frame until the rule controller has a user car; ChangeUI sets isStart, so the
 		// change runs only once.
 		if (!isStart) {
-			if(playcol.userCar){
+			if(gameRule.userCar){
 
 				ChangeUI();
 			}
@@ -37,10 +37,10 @@ public class UIchange : MonoBehaviour {
 
 	public void ChangeUI(){
 		isStart = true;
-		GameDataEditor.GDECarData _mcardate;
-		Main.Sington ().GetGameDate ().TryGetCustom<string, object, GameDataEditor.GDECarData> (Main.Sington ().GetUserData ().nowcar, out _mcardate);
+		GDECarData carData;
+		Main.Sington ().GetGameDate ().TryGetCustom<string, object, GDECarData> (Main.Sington ().GetUserData ().nowcar, out carData);
 		// Only a car whose isbgm equals 1 changes this UI; otherwise nothing is touched.
-		if(_mcardate.isbgm==1)
+		if(carData.isbgm==1)
 		{
 			if(isHide)
 			{
