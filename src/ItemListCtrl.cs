@@ -33,7 +33,7 @@ public class ItemListCtrl : MonoBehaviour {
 
 		for (int i = 0; i < datas.Count; i++)
 		{
-			GameObject go = Instantiate(copyobj) as GameObject;
+			GameObject go = Instantiate(copyobj);
 			go.transform.SetParent(plane);
 			// Reparenting to a scaled canvas changes local scale; reset it so tiles are not
 			// resized.

@@ -31,7 +31,7 @@ public class LevelListMaker : MonoBehaviour
         List<GameObject> list = new List<GameObject>();
         for (int i = 0; i < count; i++)
         {
-            GameObject go = Instantiate(levelIcon) as GameObject;
+            GameObject go = Instantiate(levelIcon);
             go.transform.SetParent(content);
             go.transform.localScale = Vector3.one;
             int n = i % GetPageCountPer();

@@ -49,7 +49,7 @@ public class RewardResponses : MonoBehaviour
     /// </summary>
     public void CoinReward_4000cash_Anim(float count)
     {
-        int reward = int.Parse(TargetText.text.ToString());
+        int reward = int.Parse(TargetText.text);
       Main.Sington().GetUserData().money += reward;
         if (cashAnimText != null)
         {
@@ -80,7 +80,7 @@ public class RewardResponses : MonoBehaviour
                    
                 if (TargetTotalText != null)
                 {
-                    int temp = int.Parse(TargetTotalText.text.ToString());
+                    int temp = int.Parse(TargetTotalText.text);
                     StartCoroutine(DoAnim(TargetTotalText, temp, (int)(temp + count), 1, () =>
                     {
                         DOVirtual.DelayedCall(0.2f, () =>
@@ -106,7 +106,7 @@ public class RewardResponses : MonoBehaviour
 
     public void CoinRewardWithAnim(float pesent =1)
     {
-        int reward = int.Parse(TargetText.text.ToString());
+        int reward = int.Parse(TargetText.text);
         Main.Sington().GetUserData().money += reward;
         if (cashAnimText != null)
         {
@@ -137,7 +137,7 @@ public class RewardResponses : MonoBehaviour
                
             if (TargetTotalText != null)
             {
-                int temp = int.Parse(TargetTotalText.text.ToString());
+                int temp = int.Parse(TargetTotalText.text);
                 StartCoroutine(DoAnim(TargetTotalText, temp, (int)(temp + reward * pesent), 1, () =>
                 {
  
