@@ -31,9 +31,9 @@ public class LevelCreator : MonoBehaviour {
             missionlist.RemoveAt(Random.Range(0, missionlist.Count));
         }
 
-        int poin = Random.Range(0, missionlist.Count);
-        startpoint.position = missionlist[poin].transform.position;
-        startpoint.rotation = missionlist[poin].transform.rotation;
+        int startPiece = Random.Range(0, missionlist.Count);
+        startpoint.position = missionlist[startPiece].transform.position;
+        startpoint.rotation = missionlist[startPiece].transform.rotation;
         finallist.RemoveAt(Random.Range(0, finallist.Count));
         // Lifts the start point 2.5 units above the chosen piece.
         startpoint.Translate(0, 2.5f, 0);

@@ -80,8 +80,8 @@ public class RewardResponses : MonoBehaviour
                    
                 if (TargetTotalText != null)
                 {
-                    int temp = int.Parse(TargetTotalText.text);
-                    StartCoroutine(DoAnim(TargetTotalText, temp, (int)(temp + count), 1, () =>
+                    int total = int.Parse(TargetTotalText.text);
+                    StartCoroutine(DoAnim(TargetTotalText, total, (int)(total + count), 1, () =>
                     {
                         DOVirtual.DelayedCall(0.2f, () =>
                         {
@@ -96,8 +96,8 @@ public class RewardResponses : MonoBehaviour
                 if (TargetMultiText != null)
                 {
                     // Drops the leading character and doubles the multiplier: "x2" becomes "x4".
-                    int tmp = int.Parse(TargetMultiText.text.Remove(0, 1));
-                    TargetMultiText.text = "x" + (2 * tmp).ToString();
+                    int multiplier = int.Parse(TargetMultiText.text.Remove(0, 1));
+                    TargetMultiText.text = "x" + (2 * multiplier).ToString();
                 }
             
          });
@@ -137,8 +137,8 @@ public class RewardResponses : MonoBehaviour
                
             if (TargetTotalText != null)
             {
-                int temp = int.Parse(TargetTotalText.text);
-                StartCoroutine(DoAnim(TargetTotalText, temp, (int)(temp + reward * pesent), 1, () =>
+                int total = int.Parse(TargetTotalText.text);
+                StartCoroutine(DoAnim(TargetTotalText, total, (int)(total + reward * pesent), 1, () =>
                 {
  
                     DOVirtual.DelayedCall(0.2f, () =>
@@ -153,8 +153,8 @@ public class RewardResponses : MonoBehaviour
 
             if (TargetMultiText != null)
             {
-                int tmp = int.Parse(TargetMultiText.text.Remove(0, 1));
-               TargetMultiText.text = "x" + (2 * tmp).ToString();
+                int multiplier = int.Parse(TargetMultiText.text.Remove(0, 1));
+               TargetMultiText.text = "x" + (2 * multiplier).ToString();
             }
             
          });
